@@ -274,7 +274,7 @@ public class MenuLevelLock : MonoBehaviour
 			this.level1Collider.SetActive (true);
 			this.level2Unlocked.enabled = true;
 			this.level2Locked.enabled = false;
-			this.level2Collider.SetActive (false);
+			this.level2Collider.SetActive (true);
 		} else {
 			if (this.levelReached1 == 0) {
 				this.level1Unlocked.enabled = true;
