@@ -101,8 +101,9 @@ public static class Engine
 				menu = Engine.OpenMenu ();
 				Engine.Frame (menu);
 				for (int n = 1; n <= 15; n++) {
-					Rect rect = Engine.Get<GUITexture> (menu, "level" + n + "Unlocked").GetScreenRect ();
-					Console.WriteLine ("level " + n + ": " + (Engine.Get<GUITexture> (menu, "level" + n + "Unlocked").enabled ? "unlocked" : "locked")
+					GUITexture icon = Engine.Get<GUITexture> (menu, "level" + n + "Unlocked");
+					Rect rect = icon.GetScreenRect ();
+					Console.WriteLine ("level " + n + ": " + (icon.enabled ? "unlocked" : "locked")
 						+ " at x " + rect.x + ".." + (rect.x + rect.width) + ", y " + rect.y + ".." + (rect.y + rect.height)
 						+ ", collider " + (Engine.Get<GameObject> (menu, "level" + n + "Collider").activeSelf ? "active" : "inactive"));
 				}
