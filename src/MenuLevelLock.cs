@@ -233,7 +233,7 @@ public class MenuLevelLock : MonoBehaviour
 	{
 		// Alpha moves once per OnGUI call, not once per frame. Unity calls OnGUI for every GUI
 		// event, so the real fade rate depends on how many events arrive each frame.
-		this.alpha += (float)(this.fadeDir * this.fadeSpeed) * Time.deltaTime;
+		this.alpha += this.fadeDir * this.fadeSpeed * Time.deltaTime;
 		// The clamp keeps alpha in 0..1. Without it, alpha would keep growing past 1 or dropping
 		// below 0, and a later change of direction would take extra time before any visible
 		// change.
@@ -246,7 +246,7 @@ public class MenuLevelLock : MonoBehaviour
 		// Lower GUI.depth draws on top, so -1000 puts the overlay above OnGUI drawing from scripts
 		// with a higher depth.
 		GUI.depth = this.drawDepth;
-		GUI.DrawTexture (new Rect (0f, 0f, (float)Screen.width, (float)Screen.height), this.fadeOutTexture);
+		GUI.DrawTexture (new Rect (0f, 0f, Screen.width, Screen.height), this.fadeOutTexture);
 	}
 	
 	/// <summary>
